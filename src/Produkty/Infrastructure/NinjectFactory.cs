@@ -37,7 +37,7 @@ namespace Produkty.Infrastructure
         public void AddBindings()
         {
             // Each resolve builds a new repository, which rereads the XML file.
-            ninjectKernel.Bind<IProduktRepository>().To<XMLProduktRepository>().WithConstructorArgument("xmlfilename", "C:\\Prywatne\\Jan Kowalski\\Produkty\\Produkty\\Resources\\produkty.xml");  
+            ninjectKernel.Bind<IProduktRepository>().To<XMLProduktRepository>().WithConstructorArgument("xmlfilename", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "produkty.xml"));
         }
 
     }
