@@ -56,8 +56,9 @@ namespace test.Models.Concrete
             XElement products = xdoc.Element("products");
 
             XElement newProduct = new XElement("Product");
-            // The new id is one more than the largest loaded id; Max throws on an empty list.
-            newProduct.Add(new XAttribute("id", this.products.Max(x => x.Id) + 1));
+            // The new id is one more than the largest id in the list; Max throws on an empty list.
+            product.Id = this.products.Max(x => x.Id) + 1;
+            newProduct.Add(new XAttribute("id", product.Id));
             newProduct.Add(new XElement("Name", product.Nazwa));
             newProduct.Add(new XElement("Description", product.Opis));
             newProduct.Add(new XElement("Price", product.Cena));
