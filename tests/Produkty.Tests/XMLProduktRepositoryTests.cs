@@ -35,6 +35,16 @@ namespace Produkty.Tests
         }
 
         [Fact]
+        public void AddProductGivesTheFirstProductOfAnEmptyFileIdOne()
+        {
+            string path = PlikXml.Zapisz("<products></products>");
+
+            new XMLProduktRepository(path).AddProduct(new Produkt { Nazwa = "Lampa", Opis = "LED", Cena = 79m });
+
+            Assert.Equal(new[] { 1 }, new XMLProduktRepository(path).Produkty.Select(p => p.Id));
+        }
+
+        [Fact]
         public void AddProductLeavesFileAndListAsTheyWereWithoutProductsRoot()
         {
             string xml = "<catalogue><Product id=\"1\"><Name>Mysz</Name><Description>Optyczna</Description><Price>49</Price></Product></catalogue>";

@@ -56,8 +56,8 @@ namespace test.Models.Concrete
             XElement products = xdoc.Element("products");
 
             XElement newProduct = new XElement("Product");
-            // The new id is one more than the largest id in the list; Max throws on an empty list.
-            product.Id = this.products.Max(x => x.Id) + 1;
+            // The new id is one more than the largest id in the list, or 1 when the list is empty.
+            product.Id = this.products.Select(x => x.Id).DefaultIfEmpty().Max() + 1;
             newProduct.Add(new XAttribute("id", product.Id));
             newProduct.Add(new XElement("Name", product.Nazwa));
             newProduct.Add(new XElement("Description", product.Opis));
