@@ -28,12 +28,12 @@ namespace Produkty.Controllers
 
         public ActionResult Produkty()
         {
-            ProduktView auto = new ProduktView()
+            ProduktView model = new ProduktView()
             {
                 Produkty = repo.Produkty
             };
 
-            return View(auto);
+            return View(model);
         }
 
         /// <summary>
@@ -42,12 +42,12 @@ namespace Produkty.Controllers
         /// </summary>
         public ActionResult ProduktySortowanePoNazwie()
         {
-            ProduktView auto = new ProduktView()
+            ProduktView model = new ProduktView()
             {
                 Produkty = repo.Produkty.OrderBy(x => x.Nazwa)
             };
 
-            return View("Produkty", auto);
+            return View("Produkty", model);
         }
 
     }
